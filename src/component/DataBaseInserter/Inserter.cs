@@ -1,0 +1,157 @@
+using Guodao;
+using migrater.component.DataBaseConnection;
+using migrater.component.DataBaseConnection.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace migrater.component.DataBaseInserter
+{
+    /// <summary>
+    /// Builds "insert ... set a=?a" statements against connection.TableName.
+    /// </summary>
+    public class Inserter
+    {
+        /// <summary>
+        /// 设置 数据连接
+        /// </summary>
+        public Connection connection = null;
+        /// <summary>
+        /// 准备插入的数据 袋
+        /// </summary>
+        public List < Dictionary <string, Field>> FieldsSourceBag = null;
+        /// <summary>
+        /// 被插入数据的 名称列表， 来自源 数据前获取
+        /// </summary>
+        public List<string> FieldNames = null;
+        /// <summary>
+        /// 参数对象
+        /// </summary>
+        public Options options = null;
+
+        /// <summary>
+        /// 插入  返回插入的 结果，包含错误的 或 插入的记录
+        /// </summary>
+        /// <returns></returns>
+        public IEnumerable<InsertResult> Insert()
+        {
+            // Without a connection, rows or field names the iterator yields nothing.
+            if (connection != null && FieldsSourceBag != null && FieldNames != null)
+            {
+                if (options == null)
+                {
+                    options = new Options();
+                }
+                var thisFileds = FieldNames;
+                if (!options.InsertOldId)
+                {
+                    // Unless old ids are wanted, the id column is dropped so the target assigns
+                    // its own.
+                    thisFileds = FieldNames.FindAll(a => a.ToLower() != "id").ToList();
+                }
+                foreach (var row in FieldsSourceBag)
+                {
+                    var vv = thisFileds.Map(a =>
+                           new KeyValuePair<string, object>(a, row.ContainsKey(a) ? row[a] : null)).ToList();
+                    // Empty values are dropped entirely, so those columns take the target's
+                    // defaults.
+                    vv = vv.Filter(a => a.Value.IsNotEmpty()).ToList();
+                    string paramSrt = String.Join(",", vv.Map(a => $"{a.Key}=?{a.Key}").ToList());
+                    var s = $"insert into {connection.TableName} set {paramSrt}";
+                    connection.Conn.Update(s, vv.Map(a=>a.Value));
+                    // Each row must have an "id" key that parses as int, or this throws after the
+                    // insert has run.
+                    yield return new InsertResult(true, int.Parse(row["id"].ToString()), "");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns "" on success or the exception message; the "id" key is removed from the
+        /// caller's dictionary itself.
+        /// </summary>
+        public string InsertDictValue( Dictionary<string,object> dict)
+        {
+            try
+            {
+                if ( options!=null &&  options.InsertOldId)
+                {
+
+                }
+                else
+                {
+                    //连算法都不设置 则不把原 id存入
+                    dict.Remove("id");
+                }
+                var keyPairs = dict.Map(kv => kv).ToList();
+                var keys = keyPairs.Map(a => a.Key).ToList();
+                // Column names go into the SQL text unquoted; only values are passed as
+                // parameters.
+                var insertSrt = String.Join(",", keys.Map(a => $"{a}=?{a}"));
+                var insertValues = keyPairs.Map(a => a.Value).ToList().ToArray(); 
+                var s = $"insert into {connection.TableName} set {insertSrt}";
+                connection.Conn.Update(s, insertValues);
+            }
+            catch(Exception exp)
+            {
+                return exp.Message;
+            }
+            return "";
+        }
+
+        public string InsertRecord(Dictionary<string, Field> dict)
+        {
+            try
+            {
+                var fields = new List<string>();
+                dict.Keys.ForEach(f => {
+                    // options is read without a null check, so a null options throws for every key
+                    // other than id and comes back as the message.
+                    if((f.ToLower() != "id" || options.InsertOldId)
+                    && dict[f].IsNotEmpty())
+                    {
+                        fields.Add(f);
+                    }
+                });
+
+                var insertsrt = $"insert into {connection.TableName} set {String.Join(",", fields.Map(a=>a+"=?"+a))}";
+                var values = fields.Map(a => dict[a]);
+                connection.Conn.Update(insertsrt,new object[] {values});
+            }
+            catch(Exception exp)
+            {
+                return exp.Message;
+            }
+            return "";
+        }
+
+
+    }
+
+    public class InsertResult
+    {
+        public int id { get; set; }
+        public string message { get; set; }
+        public bool success { get; set; }
+
+        public InsertResult(bool success, int id, string message)
+        {
+            this.success = success;
+            this.id = id;
+            this.message = message;
+        }
+
+    }
+
+    /// <summary>
+    /// Insert settings; by default source ids are not written.
+    /// </summary>
+    public class Options
+    {
+        public bool InsertOldId { get; set; }
+        public Options()
+        {
+            InsertOldId = false;
+        }
+    }
+}
