@@ -186,7 +186,7 @@ namespace migrater
 
             migrate.dataFromFields = flist;
 
-            flist.ForEach(f =>
+            flist.ToList().ForEach(f =>
             {
                 migrate.dataFromFields.AddRange(JsonField.SplitJsonFieldName(f.name));
             });

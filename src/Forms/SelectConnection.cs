@@ -4,7 +4,6 @@ using migrater.component.UI;
 using migrater.component.DataBaseConnection;
 using migrater.component.Config;
 using Guodao;
-using migrater.component.DataBaseConnection.Factory;
 
 namespace migrater.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using migrater.component.DataBaseConnection;
-using migrater.component.DataBaseConnection.Factory;
 using Guodao;
 
 namespace migrater.Forms

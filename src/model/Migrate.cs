@@ -1,7 +1,6 @@
 using Cara;
 using Guodao;
 using migrater.component;
-using migrater.component.Enums;
 using migrater.utils;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -21,7 +21,7 @@ namespace migrater.model
 
             try
             {
-                conn = ConnectionFactory.Create("mysql", "203.0.113.10", "migrater", "YOUR_DB_PASSWORD", 3306, "migrater", "mysql");
+                conn = ConnectionFactory.Create("mysql", System.Configuration.ConfigurationManager.AppSettings["ConfigDbHost"], System.Configuration.ConfigurationManager.AppSettings["ConfigDbUser"], System.Configuration.ConfigurationManager.AppSettings["ConfigDbPassword"], int.Parse(System.Configuration.ConfigurationManager.AppSettings["ConfigDbPort"]), System.Configuration.ConfigurationManager.AppSettings["ConfigDbCatalog"], "mysql");
                 return conn;
             }catch(Exception)
             {

@@ -7,6 +7,6 @@ namespace migrater.component.Config
 		/// <summary>
 		/// Shared static connection, created once when the class is first used.
 		/// </summary>
-		public static InterfaceConnection conn = ConnectionFactory.Create("mysql", "203.0.113.10", "migrater", "DB_PASSWORD_PLACEHOLDER", 3306, "migrater", "mysql");
+		public static InterfaceConnection conn = ConnectionFactory.Create("mysql", System.Configuration.ConfigurationManager.AppSettings["ConfigDbHost"], System.Configuration.ConfigurationManager.AppSettings["ConfigDbUser"], System.Configuration.ConfigurationManager.AppSettings["ConfigDbPassword"], int.Parse(System.Configuration.ConfigurationManager.AppSettings["ConfigDbPort"]), System.Configuration.ConfigurationManager.AppSettings["ConfigDbCatalog"], "mysql");
 	}
 }

@@ -36,6 +36,25 @@ namespace migrater.component.UI
 
         }
 
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            int port;
+            if (!int.TryParse(tbPort.Text.Trim(), out port))
+            {
+                lb.Text = "端口号必须是数字";
+                return;
+            }
+            try
+            {
+                migrater.Datum.Connection.AddDataSource(tbHost.Text.Trim(), tbUser.Text.Trim(), tbPassword.Text, port, ccbCatalog.Text.Trim());
+                lb.Text = "保存成功";
+            }
+            catch (Exception ex)
+            {
+                lb.Text = ex.Message;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -151,6 +170,7 @@ namespace migrater.component.UI
             this.btnSave.TabIndex = 11;
             this.btnSave.Text = "确定";
             this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // 
             // lb
             // 

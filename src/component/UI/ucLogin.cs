@@ -47,7 +47,7 @@ namespace migrater.component.UI
             logger.taskType = TaskType.Login;
             logger.start_time = DateTime.Now;
             logger.save();
-            String response = Guodao.Net.RESTful.Post("http://203.0.113.10:8307/login/pwd", true, param);
+            String response = Guodao.Net.RESTful.Post(System.Configuration.ConfigurationManager.AppSettings["LoginUrl"], true, param);
             System.Diagnostics.Debug.WriteLine(response);
             GdUser u = JsonConvert.DeserializeObject<GdUser>(response);
             if (u.success)

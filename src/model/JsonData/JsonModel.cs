@@ -1,4 +1,5 @@
 using Guodao;
+using migrater.component.DataBaseConnection.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Cara;
-using Cara.ConnectionString;
 using Guodao;
 using migrater.component.Config;
 using Newtonsoft.Json;
