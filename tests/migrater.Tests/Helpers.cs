@@ -89,8 +89,26 @@ namespace migrater.Tests
             }
         }
 
+        /// <summary>Shows the control in a window, as the program does; lists select only there.</summary>
+        public static Form Show(Control c)
+        {
+            var f = new Form();
+            f.Controls.Add(c);
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Selects the first item that fits, on its tab as a user would.</summary>
         public static void Select(ListView list, Func<ListViewItem, bool> which)
         {
+            for (Control c = list; c != null; c = c.Parent)
+            {
+                var page = c as TabPage;
+                if (page != null)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
             list.SelectedItems.Clear();
             list.Items.Cast<ListViewItem>().First(which).Selected = true;
         }
