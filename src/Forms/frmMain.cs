@@ -17,9 +17,9 @@ namespace migrater.Forms
 
         private void ucLogin1_LoginEvent(object sender, LoginEventArgs e)
         {
-            if (e.user == null || !e.user.success)
+            if (!e.user.success)
             {
-                lbMessage.Text = e.user?.message;
+                lbMessage.Text = e.user.message;
                 return;
             }
             ucTransferCloudNew2Old transfer = new ucTransferCloudNew2Old();

@@ -9,7 +9,7 @@ namespace migrater.component
 {
     /// <summary>
     /// One task's row in log_record. save inserts the row and keeps its id; update writes the
-    /// values set since. Without a connection both do nothing.
+    /// row's values again, those set after the save included. Without a connection both do nothing.
     /// </summary>
     public class TaskLogger : Log
     {

@@ -48,6 +48,12 @@ namespace migrater.Tests
             return ScratchDb.Config.GetScalar($"select {column} from log_record where action=?a and to_base=?b order by id desc limit 1", action, db.Name);
         }
 
+        void useTarget()
+        {
+            form.migrate.dataDestConnection = db.Conn;
+            form.migrate.dataDestTable = "rec_old";
+        }
+
         void loadMap()
         {
             Call(form, "button10_Click");
@@ -155,8 +161,7 @@ namespace migrater.Tests
             form.migrate.dataFromConnection = db.Conn;
             form.migrate.dataFromTable = "rec_src";
             Call(form, "button5_Click");
-            form.migrate.dataDestConnection = db.Conn;
-            form.migrate.dataDestTable = "rec_old";
+            useTarget();
             loadMap();
             form.migrate.code = "c11";
             form.migrate.MaxCount = 2;
@@ -178,8 +183,7 @@ namespace migrater.Tests
         public void FullTextTableIsCreatedAndFilled()
         {
             db.Conn.Update("insert into rec_old (fullcontent, reference) values ('F1', 'R1'), ('F2', null)");
-            form.migrate.dataDestConnection = db.Conn;
-            form.migrate.dataDestTable = "rec_old";
+            useTarget();
             Call(form, "button14_Click");
             var rows = db.Conn.GetDataList("select RecID, FullContent from rec_old_ftref order by RecID");
             Assert.Equal(new object[] { 1, "F1", 2, "F2" }, rows.SelectMany(r => r.ItemArray));
@@ -196,8 +200,7 @@ namespace migrater.Tests
             try
             {
                 db.Conn.Update("insert into rec_old (LocalPath) values (?p), (?q)", from + "\\f1.pdf", from + "\\missing.pdf");
-                form.migrate.dataDestConnection = db.Conn;
-                form.migrate.dataDestTable = "rec_old";
+                useTarget();
                 setText("tbMirrorDest", to);
                 Call(form, "button15_Click");
                 Assert.Equal("pdf", File.ReadAllText(Path.Combine(to, "rec_old", "f1.pdf")));
@@ -214,8 +217,7 @@ namespace migrater.Tests
         public void InitialisingTheTargetClearsZrStatus()
         {
             db.Conn.Update("insert into rec_old (zr_status) values ('16'), ('8')");
-            form.migrate.dataDestConnection = db.Conn;
-            form.migrate.dataDestTable = "rec_old";
+            useTarget();
             Call(form, "button16_Click");
             Assert.Equal(2L, db.Scalar("select count(*) from rec_old where zr_status=''"));
             Assert.Equal("InitCloudParentTable", lastTask("action", "InitCloudParentTable"));

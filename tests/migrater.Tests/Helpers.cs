@@ -9,8 +9,9 @@ using System.Windows.Forms;
 namespace migrater.Tests
 {
     /// <summary>
-    /// A database of its own for one test class: rec_src (source rows with JSON columns), the
-    /// templates of the old tables, rec_old (the target) and a data_source row naming it.
+    /// A database of its own for one test: rec_src (source rows with JSON columns), the templates
+    /// of the old tables, rec_old (the target) and a data_source row naming it. Dispose drops them
+    /// with the del_record rows that name it.
     /// </summary>
     public sealed class ScratchDb : IDisposable
     {
@@ -65,6 +66,7 @@ namespace migrater.Tests
         {
             Config.Update("drop database " + Name);
             Config.Update("delete from data_source where catalog=?c", Name);
+            Config.Update("delete from del_record where name=?n", ConnectionName);
         }
     }
 

@@ -17,7 +17,6 @@ namespace migrater.Tests
 
         public void Dispose()
         {
-            ScratchDb.Config.Update("delete from del_record where name=?n", db.ConnectionName);
             db.Dispose();
         }
 
