@@ -4,7 +4,8 @@
 source "$(dirname "$0")/common.sh"
 install_missing
 exe="$ROOT/src/bin/Debug/net48/migrater.exe"
-[ -f "$exe" ] || dotnet build "$ROOT/src/migrater.csproj" -nologo -v q
+# Incremental: builds only what changed since the last build.
+dotnet build "$ROOT/src/migrater.csproj" -nologo -v q
 start_db
 start_signin
 cd "$(dirname "$exe")"
