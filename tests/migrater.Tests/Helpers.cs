@@ -22,7 +22,7 @@ namespace migrater.Tests
         public ScratchDb()
         {
             Config.Update("create database " + Name);
-            Conn = Open();
+            Conn = ConnectionFactory.Create("", Host, User, Password, Port, Name, "mysql");
             Conn.Update("create table rec_src (id int auto_increment primary key, title varchar(200), author_json text, " +
                 "publish_json text, fulltext_json text, source_json text, status varchar(20))");
             Conn.Update("insert into rec_src (title, author_json, publish_json, fulltext_json, source_json) values " +
@@ -44,11 +44,6 @@ namespace migrater.Tests
 
         /// <summary>The data_source name and the task rows' connection name: host-catalog.</summary>
         public string ConnectionName { get { return Host + "-" + Name; } }
-
-        public InterfaceConnection Open()
-        {
-            return ConnectionFactory.Create("", Host, User, Password, Port, Name, "mysql");
-        }
 
         public component.DataBaseConnection.Connection Connection(string table)
         {
