@@ -964,6 +964,7 @@ namespace migrater
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             operateLogger.Log(string.Format("切换保存sql语句（删除用）选项：{0}",checkBox1.Checked));
+            migrate.saveDelSql = checkBox1.Checked;
         }
 
         private void button16_Click(object sender, EventArgs e)

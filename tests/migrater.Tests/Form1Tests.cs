@@ -155,8 +155,8 @@ namespace migrater.Tests
             Assert.Equal(0, form.migrate.MaxCount);
         }
 
-        [Fact]
-        public void ExecuteCopiesTheRowsWritesTheDeleteSqlAndLogsTheTask()
+        /// <summary>Copies rec_src's first two rows into rec_old through the shipped map.</summary>
+        void execute()
         {
             form.migrate.dataFromConnection = db.Conn;
             form.migrate.dataFromTable = "rec_src";
@@ -165,8 +165,15 @@ namespace migrater.Tests
             loadMap();
             form.migrate.code = "c11";
             form.migrate.MaxCount = 2;
-
             Call(form, "button12_Click");
+        }
+
+        string deleteSqlFile { get { return Application.StartupPath + "/log/" + form.migrate.timeSign + ".sql.txt"; } }
+
+        [Fact]
+        public void ExecuteCopiesTheRowsWritesTheDeleteSqlAndLogsTheTask()
+        {
+            execute();
             var rows = db.Conn.GetDataList("select * from rec_old order by id");
             Assert.Equal(2, rows.Count);
             Assert.Equal(new object[] { "T1", "A; B", 2020, "FC1", "R1", "rec_src", "c11" },
@@ -175,8 +182,17 @@ namespace migrater.Tests
             Assert.Equal("OK", lastTask("result", "Transfer"));
             Assert.Equal(2, lastTask("finish_count", "Transfer"));
             Assert.Equal(2, lastTask("max_id", "Transfer"));
-            string sql = File.ReadAllText(Application.StartupPath + "/log/" + form.migrate.timeSign + ".sql.txt");
-            Assert.Equal($"delete from {db.Name}.rec_src where id=1;\r\ndelete from {db.Name}.rec_src where id=2;\r\n", sql);
+            Assert.Equal($"delete from {db.Name}.rec_src where id=1;\r\ndelete from {db.Name}.rec_src where id=2;\r\n", File.ReadAllText(deleteSqlFile));
+        }
+
+        [Fact]
+        public void ExecuteWritesNoDeleteSqlWhenTheOptionIsOff()
+        {
+            Get<CheckBox>(form, "checkBox1").Checked = false;
+            execute();
+            Assert.Equal(2L, db.Scalar("select count(*) from rec_old"));
+            // Another run in the same second may share the file, but not this database's name.
+            Assert.False(File.Exists(deleteSqlFile) && File.ReadAllText(deleteSqlFile).Contains(db.Name));
         }
 
         [Fact]

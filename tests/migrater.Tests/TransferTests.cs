@@ -1,4 +1,5 @@
 using migrater.component.Config;
+using migrater.component.DataBaseFieldMap;
 using migrater.component.Model;
 using migrater.component.TransferTask;
 using migrater.component.UI;
@@ -36,6 +37,10 @@ namespace migrater.Tests
         public void TransferCopiesThroughTheMapAndLogsTheTask()
         {
             Runtime.user = new GdUser { userId = "7", nickname = "tester", success = true };
+            db.Conn.Update("alter table rec_src add dissertation_json text");
+            db.Conn.Update("update rec_src set dissertation_json=?d where id=1", "{\"degree\":\"博士\",\"school\":" +
+                "[{\"school_name\":\"北京大学\"},{\"school_name\":\"\"},{\"school_name\":\"南开大学\"}]}");
+            db.Conn.Update("alter table rec_old add degree varchar(20), add school_names varchar(200)");
             var uc = new ucTransferCloudNew2Old { user = Runtime.user };
             var task = Get<CloudNew2Old>(uc, "task");
 
@@ -76,6 +81,8 @@ namespace migrater.Tests
             Assert.Equal("0", Get<Label>(uc, "lbToExistCountText").Text);
 
             task.mapper.ReadMapFile(Application.StartupPath + "/config/field-map/storm-cloud.map");
+            task.mapper.mappers.Add(new MapField("degree", "degree", ""));
+            task.mapper.mappers.Add(new MapField("school_names", "school_names", ""));
             var description = Get<TextBox>(uc, "textBox1");
             description.Text = "";
             Call(uc, "btnExecute_Click");
@@ -91,6 +98,8 @@ namespace migrater.Tests
             Assert.Equal("A; B", rows[0]["authors"]);
             Assert.Equal(2020, rows[0]["year"]);
             Assert.Equal("FC1", rows[0]["fullcontent"]);
+            Assert.Equal("博士", rows[0]["degree"]);
+            Assert.Equal("北京大学; 南开大学", rows[0]["school_names"]);
             Assert.Equal("p1", rows[0]["LocalPath"]);
             Assert.Equal("rec_src", rows[0]["from_table"]);
             Assert.Equal("run one", rows[1]["code"]);

@@ -185,14 +185,15 @@ namespace migrater.component.DataBaseFetcher
                     {
                         dd.Add(kv.Key, kv.Value.ValueObject);
                         // Every selected column is split again by name; only sub-fields named in
-                        // the map get the parsed JsonObject and are added under their lowercased
-                        // name.
+                        // the map get the parsed JsonObject and the raw value, and are added under
+                        // their lowercased name.
                         List<Field> lff = Field.Split(kv.Key);
                         lff.ForEach(o =>
                         {
                             if (lf.Contains(o.Name.ToLower()))
                             {
                                 o.JsonObject = kv.Value.JsonObject;
+                                o.SetValue(kv.Value.ValueObject);
                                 o.Convert();
                                 // Add throws if a sub-field name equals a selected column name.
                                 dd.Add(o.Name.ToLower(), o.Value);
