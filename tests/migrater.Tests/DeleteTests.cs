@@ -32,11 +32,23 @@ namespace migrater.Tests
             logger.update();
             Delete.AddDelete("creator", logger.id, "code-d", db.ConnectionName, "rec_src", 1, 2, 2);
             int rid = (int)ScratchDb.Config.GetScalar("select id from del_record where name=?n", db.ConnectionName);
+            Delete.AddDelete("creator", 0, "no task", db.ConnectionName, "rec_src", 0, 0, 0);
+            int none = (int)ScratchDb.Config.GetScalar("select id from del_record where name=?n and task_id=0", db.ConnectionName);
 
             var uc = new ucDeleteSourceData();
             using (Show(uc))
             {
                 var list = Get<ListView>(uc, "listView1");
+                Select(list, i => (int)i.Tag == rid);
+                Call(uc, "listView1_SelectedIndexChanged");
+                Select(list, i => (int)i.Tag == none);
+                Call(uc, "listView1_SelectedIndexChanged");
+                var refused = OnDialog<Form>(d => d.Close());
+                Call(uc, "button1_Click");
+                refused.Check();
+                Assert.Equal(3L, db.Scalar("select count(*) from rec_src"));
+                Assert.Equal("", Delete.getDetail(none).execute_user);
+
                 Select(list, i => (int)i.Tag == rid);
                 Assert.Equal("", list.SelectedItems[0].SubItems[1].Text);
                 Call(uc, "listView1_SelectedIndexChanged");

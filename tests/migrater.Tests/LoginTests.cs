@@ -2,8 +2,10 @@ using migrater.component.Config;
 using migrater.component.UI;
 using migrater.Forms;
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static migrater.Tests.UI;
@@ -74,7 +76,41 @@ namespace migrater.Tests
             Assert.Equal("1", Runtime.user.userId);
             Assert.Equal("管理员(1) ", lastLoginResult());
             string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GDMigrater", "user.txt");
-            Assert.Equal("user=admin\r\npwd=admin123", File.ReadAllText(saved));
+            string remembered = File.ReadAllText(saved);
+            Assert.StartsWith("user=admin\r\npwd=", remembered);
+            Assert.DoesNotContain("admin123", remembered);
+            var next = new ucLogin();
+            Call(next, "ucLogin_Load");
+            Assert.Equal("admin", Get<TextBox>(next, "textBox1").Text);
+            Assert.Equal("admin123", Get<TextBox>(next, "textBox2").Text);
+
+            signIn(login, "admin", "bad");
+            Assert.Equal(remembered, File.ReadAllText(saved));
+        }
+
+        [Fact]
+        public void LoginWithTheServiceUnreachableFailsWithItsMessage()
+        {
+            // The program's settings as Mono keeps them once read, pointed at a closed port here.
+            var system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+            var setting = config.AppSettings.Settings["LoginUrl"];
+            string url = setting.Value;
+            setting.Value = "http://127.0.0.1:9/login/pwd";
+            try
+            {
+                var login = new ucLogin();
+                LoginEventArgs raised = null;
+                login.LoginEvent += (s, e) => raised = e;
+                signIn(login, "admin", "admin123");
+                Assert.False(raised.user.success);
+                Assert.NotEmpty(raised.user.message);
+                Assert.Equal(raised.user.message, lastLoginResult());
+            }
+            finally
+            {
+                setting.Value = url;
+            }
         }
     }
 }

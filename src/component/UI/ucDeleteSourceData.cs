@@ -85,6 +85,9 @@ namespace migrater.component.UI
             {
                 ListViewItem listViewItem= listView1.SelectedItems[0];
                 rid = int.Parse(listViewItem.Tag.ToString());
+                // The previous record's connection and range are dropped, so only this record's
+                // range can be deleted.
+                this.conn = null; this.tablename = ""; min_id = 0; max_id = 0;
                 DeleteData deleteData= Delete.getDetail(rid);
                 if (deleteData != null)
                 {
@@ -102,7 +105,8 @@ namespace migrater.component.UI
                         lbsource.Text = $"{log.from_connection_name}.{log.from_table}";
                         lbIdRange.Text = $"ID范围：{log.min_id} - {log.max_id}, 可能约有 {deleteData.count} 条";
                         Cara.InterfaceConnection conn = DataSourceDao.getConnection(log.from_connection_name, true);
-                        if (conn != null)
+                        // A record already carried out shows its details but is not deleted again.
+                        if (conn != null && deleteData.execute_user.IsEmpty())
                         {
                             this.conn = conn;
                             lbDelConnecton.Text = $"{conn.Host}/{conn.Catalog}.{log.from_table}";
@@ -134,6 +138,7 @@ namespace migrater.component.UI
             {
                 lbmsg.Text = $"成功 {result.UpdateCount.ToString()}条";
                 migrater.component.DataBaseDao.Sys.Delete.UpdateStatus(Runtime.user.nickname, rid);
+                this.conn = null; this.tablename = ""; min_id = 0; max_id = 0;
                 initData();
             }
         }

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 
 namespace migrater.component.UI
@@ -47,17 +49,27 @@ namespace migrater.component.UI
             logger.taskType = TaskType.Login;
             logger.start_time = DateTime.Now;
             logger.save();
-            String response = Guodao.Net.RESTful.Post(System.Configuration.ConfigurationManager.AppSettings["LoginUrl"], true, param);
-            System.Diagnostics.Debug.WriteLine(response);
-            GdUser u = JsonConvert.DeserializeObject<GdUser>(response);
+            GdUser u;
+            try
+            {
+                String response = Guodao.Net.RESTful.Post(System.Configuration.ConfigurationManager.AppSettings["LoginUrl"], true, param);
+                System.Diagnostics.Debug.WriteLine(response);
+                // An empty body gives null: the login fails with a message, as a refused one does.
+                u = JsonConvert.DeserializeObject<GdUser>(response) ?? new GdUser { message = "登录服务没有返回结果" };
+            }
+            catch (Exception ex)
+            {
+                u = new GdUser { message = ex.Message };
+            }
             if (u.success)
             {
                 Config.Runtime.user = u;
+                // Only credentials that worked replace the remembered ones.
+                writeUser();
             }
             logger.finish_time = DateTime.Now;
             logger.result = u.success ? $"{u.nickname}({u.userId}) " : u.message;
             logger.update();
-            writeUser();
             LoginEvent?.Invoke(this, new LoginEventArgs(u));
         }
 
@@ -80,7 +92,7 @@ namespace migrater.component.UI
                     }
                     else if (line.Trim().StartsWith("pwd="))
                     {
-                        textBox2.Text = line.Trim().Substring(4);
+                        textBox2.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(line.Trim().Substring(4)), null, DataProtectionScope.CurrentUser));
                     }
                 });
             }
@@ -92,7 +104,8 @@ namespace migrater.component.UI
         private void writeUser()
         {
             string fn = path + sp + "GDMigrater" + sp + "user.txt";
-            string txt = "user=" + textBox1.Text + "\r\npwd=" + textBox2.Text;
+            // The password is kept encrypted for the current user (DPAPI), never as plain text.
+            string txt = "user=" + textBox1.Text + "\r\npwd=" + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(textBox2.Text), null, DataProtectionScope.CurrentUser));
             try
             {
                 System.IO.File.WriteAllText(fn, txt);

@@ -192,7 +192,7 @@ namespace migrater.component.UI
             log.field_map=task.mapper.MapContent;
             log.SetFromConnection(task.From);
             log.limit_count = task.fetcher.SelectLimit;
-            log.select_count = task.From.ExistCount;
+            log.select_count = task.fetcher.ExistCount;
             log.select_where = task.fetcher.SelectWhere;
             log.start_time = DateTime.Now;
             log.taskType= TaskType.Transfer;
