@@ -22,6 +22,16 @@ namespace migrater
         /// </summary>
         public migrater.component.OperateLogger operateLogger = null;
 
+        /// <summary>
+        /// The field map of the run under way, its placeholders replaced.
+        /// </summary>
+        private List<FieldMap> runFieldMap = new List<FieldMap>();
+
+        /// <summary>
+        /// The error of a batch that could not be read in the run under way, or "".
+        /// </summary>
+        private string groupError = "";
+
         public Form1()
         {
             InitializeComponent();
@@ -31,8 +41,13 @@ namespace migrater
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // int.Parse throws on a non-numeric port.
-            migrater.Datum.Connection.AddDataSource(tbhost.Text, tbuser.Text, tbpassword.Text, int.Parse(tbport.Text),tbcatalog.Text);
+            int port;
+            if (!int.TryParse(tbport.Text, out port))
+            {
+                MessageBox.Show("端口号必须是数字");
+                return;
+            }
+            migrater.Datum.Connection.AddDataSource(tbhost.Text, tbuser.Text, tbpassword.Text, port,tbcatalog.Text);
 
             operateLogger.Log(string.Format("创建数据源{0}/{1}",tbhost.Text,tbcatalog.Text));
            
@@ -345,11 +360,11 @@ namespace migrater
             {
                 string file = (string)listView6.SelectedItems[0].Tag;
 
-                // Every line not starting with # must hold at least three tab-separated columns. A
-                // blank line has only one and throws here.
+                // Every line not starting with # must hold at least three tab-separated columns;
+                // blank lines are passed over.
                 File.ReadAllLines(file).ToList().ForEach(row => 
                 {
-                   if  (row.Trim().StartsWith("#") == false) 
+                   if  (row.Trim().StartsWith("#") == false && row.Trim() != "") 
                     {
                         string[] cols = row.Split('\t');
 
@@ -379,6 +394,7 @@ namespace migrater
                 return;
 
             }
+            groupError = "";
             // A 14-digit time stamp, also used in the name of the delete-sql log file below.
             migrate.timeSign = DateTime.Now.ToString("yyyyMMddHHmmss");
 
@@ -387,11 +403,11 @@ namespace migrater
             migrate.delSqlLogger = new DelIdSqlLogger();
             migrate.delSqlLogger.init(Application.StartupPath + "\\log\\" + migrate.timeSign + ".sql.txt", migrate.dataFromConnection.Catalog, migrate.dataFromTable);
 
-            migrate.FieldMap.ForEach(f => 
+            // Placeholders are replaced on this run's copy of the map, so the loaded map keeps
+            // them for the next run.
+            runFieldMap = migrate.FieldMap.Map(f => new FieldMap(f.fromField.name, f.toField.name, f.fixValue)).ToList();
+            runFieldMap.ForEach(f => 
             {
-                // Placeholders are replaced in place on the loaded map entries. A second run
-                // without selecting the map file again therefore keeps this run's host, base,
-                // table, time and code.
                 if (f.fixValue.ToString() == "[from_host]") 
                 {
                     f.fixValue = migrate.dataFromConnection.Host;
@@ -418,8 +434,8 @@ namespace migrater
                 }
             });
 
-            // The task row is saved before copying and updated only after the loop ends. If a
-            // batch throws, the result and finish fields are never written.
+            // The task row is saved before copying and updated only after the loop ends. If an
+            // insert throws, the result and finish fields are never written.
             TaskLogger task = new TaskLogger(SysConfig.GetSysConfigConnection());
             task.code = migrate.code;
             task.field_map = migrate.FieldMapString;
@@ -508,7 +524,7 @@ namespace migrater
             task.finish_count = total;
             // Read after all inserts, so it is the highest target id once this run is done.
             task.finish_max_id =  getDestFinishMaxId();
-            task.result = "OK";
+            task.result = groupError == "" ? "OK" : groupError;
             task.update();
         }
 
@@ -594,14 +610,14 @@ namespace migrater
 
                 if (f.parentField.IsEmpty())
                 {
-                    if (fromFieldData.TryGetValue(f.name, out data))
+                    if (fromFieldData.TryGetValue(f.name.ToLower(), out data))
                     {
                         v = data.value;
                     }
                 }
                 else
                 {
-                    if (fromFieldData.TryGetValue(f.parentField, out data))
+                    if (fromFieldData.TryGetValue(f.parentField.ToLower(), out data))
                     {
                         // The sub-field reads its value from the parent's parsed JSON, so this
                         // assignment must come before getValue.
@@ -619,7 +635,7 @@ namespace migrater
              */
             Dictionary<string, object> ret = new Dictionary<string, object>();
 
-            migrate.FieldMap.ForEach(f =>
+            runFieldMap.ForEach(f =>
             {
                 // A fixed value in the map wins over any source field. A source field that was not
                 // resolved gives a null value.
@@ -678,10 +694,11 @@ namespace migrater
                 var dataRows = migrate.dataFromConnection.GetDataList(sql);
                 return dataRows;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any failure returns no rows, so that batch is passed over and its rows are not
-                // counted in the task totals.
+                // counted in the task totals; the error becomes the task's result.
+                groupError = ex.Message;
                 return new List<DataRow>();
             }
         }
@@ -784,7 +801,7 @@ namespace migrater
 
             migrate.dataFromFields = Schema.GetFields(migrate.dataFromConnection, migrate.dataFromTable);
 
-            migrate.dataFromFields.ForEach(f =>
+            migrate.dataFromFields.ToList().ForEach(f =>
             {
                 migrate.dataFromFields.AddRange(JsonField.SplitJsonFieldName(f.name));
             });
@@ -801,7 +818,7 @@ namespace migrater
 
             File.ReadAllLines(file).ToList().ForEach(row =>
             {
-                if (row.Trim().StartsWith("#") == false)
+                if (row.Trim().StartsWith("#") == false && row.Trim() != "")
                 {
                     string[] cols = row.Split('\t');
 
@@ -845,9 +862,9 @@ namespace migrater
 
         private void button6_Click(object sender, EventArgs e)
         {
-            // TryParse always assigns its out argument, so invalid input sets MaxCount to 0 before
-            // the message appears. A limit of 0 selects no ids.
-            bool isInt = Int32.TryParse(tbMaxCount.Text,out migrate.MaxCount);
+            // Parsed into its own variable, so invalid input keeps the previous limit.
+            int maxCount;
+            bool isInt = Int32.TryParse(tbMaxCount.Text,out maxCount);
 
             if (!isInt) 
             {
@@ -855,6 +872,7 @@ namespace migrater
 
                 return;
             }
+            migrate.MaxCount = maxCount;
 
             operateLogger.Log(string.Format("修改倒入数量：{0}",migrate.MaxCount));
 
@@ -898,7 +916,7 @@ namespace migrater
             task.start_time = DateTime.Now;
 
 
-            string dir = tbMirrorDest.Text.Trim().Trim(System.IO.Path.PathSeparator); ;
+            string dir = tbMirrorDest.Text.Trim().TrimEnd(System.IO.Path.DirectorySeparatorChar); ;
 
             string savePath = dir + "\\" + migrate.dataDestTable + "\\";
 

@@ -152,7 +152,7 @@ namespace migrater.Tests
             var refused = OnDialog<Form>(d => d.Close());
             Call(form, "button6_Click");
             refused.Check();
-            Assert.Equal(0, form.migrate.MaxCount);
+            Assert.Equal(5, form.migrate.MaxCount);
         }
 
         /// <summary>Copies rec_src's first two rows into rec_old through the shipped map.</summary>
@@ -183,6 +183,21 @@ namespace migrater.Tests
             Assert.Equal(2, lastTask("finish_count", "Transfer"));
             Assert.Equal(2, lastTask("max_id", "Transfer"));
             Assert.Equal($"delete from {db.Name}.rec_src where id=1;\r\ndelete from {db.Name}.rec_src where id=2;\r\n", File.ReadAllText(deleteSqlFile));
+
+            // Again without loading the map: a new mark, and a column whose name has capitals.
+            db.Conn.Update("alter table rec_src change title Title varchar(200)");
+            form.migrate.FieldMap[0].fromField.name = "Title";
+            Call(form, "button5_Click");
+            form.migrate.code = "c12";
+            Call(form, "button12_Click");
+            rows = db.Conn.GetDataList("select title, code from rec_old where id>2 order by id");
+            Assert.Equal(new object[] { "T1", "c12", "T2", "c12" }, rows.SelectMany(r => r.ItemArray));
+
+            // A batch that cannot be read is not recorded as OK.
+            db.Conn.Update("alter table rec_src drop status");
+            Call(form, "button12_Click");
+            Assert.Contains("status", (string)lastTask("result", "Transfer"));
+            Assert.Equal(0, lastTask("finish_count", "Transfer"));
         }
 
         [Fact]
