@@ -140,10 +140,12 @@ namespace migrater.model
                         {
                             r = jdc.getPropertyValue(subFieldName);
                         }
+                        // With lastPos, the element at lastPos of the subFieldName list is read
+                        // from the parsed column.
                         if (lastPos > -1)
                         {
-                            JsonDataClass jdc1 = new JsonDataClass(r);
-                            r = jdc1.getValue(arrayPosition, parentField, subFieldName, lastPos, lastFieldName);
+                            JsonDataClass jdc1 = new JsonDataClass(JsonObject);
+                            r = jdc1.getValue(lastPos, parentField, subFieldName, lastPos, lastFieldName);
                         }
                     }
                     else

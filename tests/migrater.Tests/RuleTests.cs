@@ -96,7 +96,11 @@ namespace migrater.Tests
                 Assert.Equal(file, mapper.GetMapFile());
                 Assert.Contains("# indented", mapper.MapContent);
 
-                File.WriteAllText(file, "title\tTitle\t\n\nmore\tMore\t\n");
+                File.WriteAllText(file, "title\tTitle\t\n\nmore\tMore\t\n\n");
+                mapper.ReadMapFile(file);
+                Assert.Equal(new[] { "Title", "More" }, mapper.mappers.Select(m => m.ToField));
+
+                File.WriteAllText(file, "title\tTitle\t\nshort\n");
                 var broken = new Mapper(file);
                 Assert.Equal("", broken.GetMapFile());
                 Assert.Single(broken.mappers);
@@ -139,6 +143,34 @@ namespace migrater.Tests
                 Assert.Equal(new object[] { 1, "new id", 40, "old id" },
                     db.Conn.GetDataList("select id, title from rec_old order by id").SelectMany(r => r.ItemArray));
                 Assert.Contains("Duplicate", inserter.InsertDictValue(new Dictionary<string, object> { { "id", 40 } }));
+
+                // Fetched rows: each field's raw value goes in, one per placeholder; a failed row
+                // or one without an id is reported and the rest go on.
+                db.Conn.Update("delete from rec_old");
+                var rows = new Fetcher { connection = db.Connection("rec_src") }.Fetch(new List<int> { 1, 2, 3 }, new List<string> { "title" });
+                var plain = new Inserter { connection = db.Connection("rec_old") };
+                Assert.Equal("", plain.InsertRecord(rows[0]));
+                rows[1]["title"].ValueObject = new string('x', 300);
+                rows[2].Remove("id");
+                plain.FieldsSourceBag = rows;
+                plain.FieldNames = new List<string> { "id", "title" };
+                var results = plain.Insert().ToList();
+                Assert.Equal(new object[] { true, 1, false, 2, true, 0 }, results.SelectMany(r => new object[] { r.success, r.id }));
+                Assert.Contains("too long", results[1].message);
+                Assert.Equal(new object[] { "T1", "T1", "T3" }, db.Conn.GetDataList("select title from rec_old order by id").Select(r => r[0]));
+            }
+        }
+
+        [Fact]
+        public void ColumnsAreListedWithoutSplitting()
+        {
+            using (var db = new ScratchDb())
+            {
+                var c = db.Connection("rec_src");
+                Assert.True(c.GetFields(false));
+                var columns = new[] { "id", "title", "author_json", "publish_json", "fulltext_json", "source_json", "status" };
+                Assert.Equal(columns, c.EntityFields.Select(f => f.Name));
+                Assert.Equal(columns, c.StringFields);
             }
         }
     }

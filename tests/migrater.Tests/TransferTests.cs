@@ -83,6 +83,7 @@ namespace migrater.Tests
             task.mapper.ReadMapFile(Application.StartupPath + "/config/field-map/storm-cloud.map");
             task.mapper.mappers.Add(new MapField("degree", "degree", ""));
             task.mapper.mappers.Add(new MapField("school_names", "school_names", ""));
+            task.mapper.mappers.Add(new MapField("-", "zr_status", "copied"));
             var description = Get<TextBox>(uc, "textBox1");
             description.Text = "";
             Call(uc, "btnExecute_Click");
@@ -102,6 +103,7 @@ namespace migrater.Tests
             Assert.Equal("北京大学; 南开大学", rows[0]["school_names"]);
             Assert.Equal("p1", rows[0]["LocalPath"]);
             Assert.Equal("rec_src", rows[0]["from_table"]);
+            Assert.Equal("copied", rows[0]["zr_status"]);
             Assert.Equal("run one", rows[1]["code"]);
             Assert.Equal("C", rows[1]["authors"]);
 
@@ -113,6 +115,16 @@ namespace migrater.Tests
             Assert.Equal(new object[] { "Transfer", "ok", "tester", db.ConnectionName, 2, 2 },
                 new[] { log["action"], log["result"], log["nickname"], log["from_connection_name"], log["finish_count"], log["finish_max_id"] });
             Assert.NotEqual(DBNull.Value, log["finish_time"]);
+
+            // A record that cannot be inserted is not counted, and no delete entry is added.
+            db.Conn.Update("delete from rec_old where id=2");
+            db.Conn.Update("alter table rec_old add unique (title)");
+            description.Text = "run two";
+            Call(uc, "btnExecute_Click");
+            Assert.Equal("1", Get<Label>(uc, "lbCountSuccess").Text);
+            Assert.Contains("Duplicate", Get<Label>(uc, "lbExecuteMsg").Text);
+            Assert.Equal(1L, ScratchDb.Config.GetScalar("select count(*) from del_record where name=?n", db.ConnectionName));
+            Assert.Contains("Duplicate", (string)ScratchDb.Config.GetScalar("select result from log_record where code='run two'"));
         }
 
         [Fact]

@@ -99,21 +99,22 @@ namespace migrater.component.DataBaseConnection
                             // Stored generated columns are left out since they cannot be written.
                             Field nf = new Field(r[0].ToString());
                             lds.Add(nf);
-                            StringFields.Add(nf.Name);
                         }
                     }
                     List<Field> lds2 = new List<Field>();
-                    // Without splitJsonField, lds2 stays empty, so EntityFields stays empty while
-                    // StringFields still lists the plain columns.
+                    // Without splitJsonField, both lists hold the plain columns alone.
                     if(splitJsonField)
                     {
                         foreach (Field f in lds)
                         {
                             lds2.Add(f);
-                            // Each column is followed by its split sub-fields, so base columns
-                            // reach StringFields twice.
+                            // Each column is followed by its split sub-fields.
                             lds2.AddRange(Field.Split(f.Name));
                         }
+                    }
+                    else
+                    {
+                        lds2.AddRange(lds);
                     }
                     lds2.ForEach(a =>
                     {

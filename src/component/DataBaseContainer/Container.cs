@@ -68,7 +68,7 @@ namespace migrater.component.DataBaseContainer
                     MinId = minId;
                     MaxId = maxId;
                 }
-                catch { MinId = 0; MaxId = 0; }
+                catch (Exception ex) { Message = ex.Message; MinId = 0; MaxId = 0; }
                 
             }
         }

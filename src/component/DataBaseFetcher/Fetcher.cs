@@ -116,8 +116,9 @@ namespace migrater.component.DataBaseFetcher
         /// <returns></returns>
         public List<Dictionary<string, Field>> Fetch(List<int> ids, List<string> originFields)
         {
-            // "id" is appended to the caller's own list, so the change is visible after the call.
-            if(!originFields.Contains("id"))
+            // "id" is appended to the caller's own list, so the change is visible after the call;
+            // an "ID" of the caller's counts as the id.
+            if(!originFields.Exists(f => f.ToLower() == "id"))
             {
                 originFields.Add("id");
             }

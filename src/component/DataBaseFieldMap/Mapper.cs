@@ -24,19 +24,19 @@ namespace migrater.component.DataBaseFieldMap
             try
             {
                 StringBuilder sb = new StringBuilder();
+                // A file read again, or another file, replaces the entries of the last one.
+                mappers.Clear();
                 // Every raw line, comment lines included, is kept in MapContent; only lines whose
-                // trimmed text does not start with "#" become MapField entries.
+                // trimmed text is neither blank nor starts with "#" become MapField entries.
                 File.ReadAllLines(file).ToList().ForEach(row =>
                 {
                     sb.AppendLine(row);
-                    if (!row.Trim().StartsWith("#"))
+                    if (!row.Trim().StartsWith("#") && row.Trim() != "")
                     {
-                        // A non-comment line needs at least three tab-separated parts; a blank or
-                        // shorter line throws, which ends the read and skips setting mapFile and
+                        // A non-comment line needs at least three tab-separated parts; a shorter
+                        // line throws, which ends the read and skips setting mapFile and
                         // MapContent.
                         string[] nf = row.Split('\t');
-                        // mappers is never cleared, so reading a second file appends to the
-                        // entries of the first.
                         mappers.Add(new MapField(nf[0], nf[1], nf[2]));
                     }
                 });

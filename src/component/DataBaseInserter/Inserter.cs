@@ -51,17 +51,28 @@ namespace migrater.component.DataBaseInserter
                 }
                 foreach (var row in FieldsSourceBag)
                 {
+                    // Each field's raw value, as the fetcher read it, is what goes into the target.
                     var vv = thisFileds.Map(a =>
-                           new KeyValuePair<string, object>(a, row.ContainsKey(a) ? row[a] : null)).ToList();
+                           new KeyValuePair<string, object>(a, row.ContainsKey(a) ? row[a].ValueObject : null)).ToList();
                     // Empty values are dropped entirely, so those columns take the target's
                     // defaults.
                     vv = vv.Filter(a => a.Value.IsNotEmpty()).ToList();
                     string paramSrt = String.Join(",", vv.Map(a => $"{a.Key}=?{a.Key}").ToList());
                     var s = $"insert into {connection.TableName} set {paramSrt}";
-                    connection.Conn.Update(s, vv.Map(a=>a.Value));
-                    // Each row must have an "id" key that parses as int, or this throws after the
-                    // insert has run.
-                    yield return new InsertResult(true, int.Parse(row["id"].ToString()), "");
+                    // A row without a numeric "id" is reported with id 0; a failed insert is
+                    // reported with its message and the next row goes on.
+                    int id;
+                    int.TryParse(row.ContainsKey("id") ? row["id"].ValueObject?.ToString() : "", out id);
+                    string message = "";
+                    try
+                    {
+                        connection.Conn.Update(s, vv.Map(a=>a.Value).ToArray());
+                    }
+                    catch (Exception exp)
+                    {
+                        message = exp.Message;
+                    }
+                    yield return new InsertResult(message == "", id, message);
                 }
             }
         }
@@ -105,9 +116,8 @@ namespace migrater.component.DataBaseInserter
             {
                 var fields = new List<string>();
                 dict.Keys.ForEach(f => {
-                    // options is read without a null check, so a null options throws for every key
-                    // other than id and comes back as the message.
-                    if((f.ToLower() != "id" || options.InsertOldId)
+                    // Without options the id is left out, as in InsertDictValue.
+                    if((f.ToLower() != "id" || (options != null && options.InsertOldId))
                     && dict[f].IsNotEmpty())
                     {
                         fields.Add(f);
@@ -115,8 +125,9 @@ namespace migrater.component.DataBaseInserter
                 });
 
                 var insertsrt = $"insert into {connection.TableName} set {String.Join(",", fields.Map(a=>a+"=?"+a))}";
-                var values = fields.Map(a => dict[a]);
-                connection.Conn.Update(insertsrt,new object[] {values});
+                // One raw value for each placeholder.
+                var values = fields.Map(a => dict[a].ValueObject);
+                connection.Conn.Update(insertsrt, values.ToArray());
             }
             catch(Exception exp)
             {

@@ -98,7 +98,7 @@ namespace migrater.component.TransferTask
                         var fixValue = transFixValue(m.FixValue);
                        
                         // A mapping whose source field is absent from the record gets its
-                        // placeholder value, or null if the fix value is not a known placeholder.
+                        // placeholder value, its literal fix value, or null if it has none.
                         if ( record.ContainsKey(fromField))
                         {
                             // Add throws if two mappings share the same ToField.
@@ -109,17 +109,24 @@ namespace migrater.component.TransferTask
                             dd.Add(toField, fixValue);
                         }
                     });
-                    // The returned error string is ignored, so a failed insert still counts toward
-                    // Total.
-                    inserter.InsertDictValue(dd);
+                    // A failed insert is not counted: its error is kept and given as the progress
+                    // item instead.
+                    string error = inserter.InsertDictValue(dd);
+                    if (error.IsNotEmpty())
+                    {
+                        errors.Add(error);
+                        yield return error;
+                        continue;
+                    }
                     Total++;
                     // Each progress item is the running count, e.g. "1", "2", "3".
                     yield return Total.ToString();
                 }
             }
             // The "ok" line is yielded before the log update, so a caller that stops reading at it
-            // never writes the log.
-            yield return "ok " + DateTime.Now.ToString();
+            // never writes the log. After a failed insert the errors come instead, so no delete
+            // entry is made for rows that were not copied.
+            yield return errors.Count == 0 ? "ok " + DateTime.Now.ToString() : errors.Join(";");
 
             // Refreshes to.MaxId so finish_max_id reflects the target table after inserting.
             to.GetExistRecordCount();
@@ -128,7 +135,7 @@ namespace migrater.component.TransferTask
             logger.finish_count = Total;
             logger.finish_time = DateTime.Now;
             logger.finish_max_id = to.MaxId;
-            logger.result = "ok";
+            logger.result = errors.Count == 0 ? "ok" : errors.Join(";");
             logger.update();
             #endregion
         }
@@ -145,6 +152,7 @@ namespace migrater.component.TransferTask
                 // timeString is always empty in the shown code.
                 case "[from_time]": result = timeString; break;
                 case "[from_code]": result = mapper.Code; break;
+                default: if (sv.IsNotEmpty()) { result = fixValue; } break;
             }
             return result;
         }

@@ -71,9 +71,9 @@ namespace migrater.component.DataBaseDao.Sys
             Result ret = new Result();
             try
             {
-                // The second-resolution time names the backup table, so two deletes in the same
-                // second hit the same name and the create fails.
-                string n = DateTime.Now.ToString("yyyyMMddHHmmss");
+                // The time to the millisecond names the backup table, so deletes one after another
+                // get tables of their own.
+                string n = DateTime.Now.ToString("yyyyMMddHHmmssfff");
                 if (conn != null)
                 {
                     //先建备份
