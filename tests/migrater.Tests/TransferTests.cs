@@ -124,7 +124,7 @@ namespace migrater.Tests
             Assert.Equal("1", Get<Label>(uc, "lbCountSuccess").Text);
             Assert.Contains("Duplicate", Get<Label>(uc, "lbExecuteMsg").Text);
             Assert.Equal(1L, ScratchDb.Config.GetScalar("select count(*) from del_record where name=?n", db.ConnectionName));
-            Assert.Contains("Duplicate", (string)ScratchDb.Config.GetScalar("select result from log_record where code='run two'"));
+            Assert.Contains("Duplicate", (string)ScratchDb.Config.GetScalar("select result from log_record where code='run two' and from_connection_name=?n", db.ConnectionName));
         }
 
         [Fact]
