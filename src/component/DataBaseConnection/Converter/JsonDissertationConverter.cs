@@ -14,50 +14,50 @@ namespace migrater.component.DataBaseConnection.Converter
     {
         public override void Convert()
         {
-			if (@field.ValueObject.IsEmpty())
+			if (field.ValueObject.IsEmpty())
 			{
-				@field.Value = @field.ValueObject;
+				field.Value = field.ValueObject;
 			}
 			else
 			{
 				try
 				{
-					var json = @field.ValueObject.ToString();
+					var json = field.ValueObject.ToString();
 					var dissertation = JsonConvert.DeserializeObject<Dissertation>(json);
-					if (@field.SubFieldName == "school")
+					if (field.SubFieldName == "school")
 					{
 						// Schools without a school_name are dropped first, so positions count only
 						// named schools.
 						var expects = dissertation.school.Filter(a => a.GetPropertyValue("school_name").IsNotEmpty()).ToList();
-						if (@field.IsCombination)
+						if (field.IsCombination)
 						{
 							// Joins non-empty values with "; ", e.g. two schools named A and B
 							// give "A; B".
-							@field.Value = string.Join("; ", expects.Filter(a => a.GetPropertyValue(@field.LastFieldName).IsNotEmpty()).Map(a => a.GetPropertyValue(@field.LastFieldName)).ToList());
+							field.Value = string.Join("; ", expects.Filter(a => a.GetPropertyValue(field.LastFieldName).IsNotEmpty()).Map(a => a.GetPropertyValue(field.LastFieldName)).ToList());
 						}
 						else
 						{
-							if (@field.LastArrayPos < 0)
+							if (field.LastArrayPos < 0)
 							{
 								// A negative position falls back to the first school.
-								@field.LastArrayPos = 0;
+								field.LastArrayPos = 0;
 							}
 							// Out-of-range positions leave Value unset rather than throwing.
-							if (expects.Count > @field.LastArrayPos)
+							if (expects.Count > field.LastArrayPos)
 							{
-								@field.Value = expects[@field.LastArrayPos].GetPropertyValue(@field.LastFieldName);
+								field.Value = expects[field.LastArrayPos].GetPropertyValue(field.LastFieldName);
 							}
 						}
 					}
 					else
 					{
-						@field.Value = dissertation.GetPropertyValue(@field.SubFieldName);
+						field.Value = dissertation.GetPropertyValue(field.SubFieldName);
 					}
 				}
 				catch (Exception e)
 				{
 					System.Diagnostics.Debug.WriteLine("json array any parse error:" + e.Message);
-					@field.Value = null;
+					field.Value = null;
 				}
 			}
 		}
