@@ -916,7 +916,7 @@ namespace migrater
             task.start_time = DateTime.Now;
 
 
-            string dir = tbMirrorDest.Text.Trim().TrimEnd(System.IO.Path.DirectorySeparatorChar); ;
+            string dir = tbMirrorDest.Text.Trim().TrimEnd(System.IO.Path.DirectorySeparatorChar);
 
             string savePath = dir + "\\" + migrate.dataDestTable + "\\";
 

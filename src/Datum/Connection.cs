@@ -3,8 +3,6 @@ using migrater.model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Collections.Generic;
-using Cara;
 using Guodao;
 
 namespace migrater.Datum

@@ -23,8 +23,6 @@ namespace migrater.Forms
 
         private void SelectConnection_Load(object sender, EventArgs e)
         {
-            var s = DataConnection.conn;
-
             this.ucSelectConnection1.Init();
             
             // Subscribes after Init, so events raised during initialisation are not handled here.

@@ -99,7 +99,7 @@ namespace migrater.component.DataBaseInserter
                 // Column names go into the SQL text unquoted; only values are passed as
                 // parameters.
                 var insertSrt = String.Join(",", keys.Map(a => $"{a}=?{a}"));
-                var insertValues = keyPairs.Map(a => a.Value).ToList().ToArray(); 
+                var insertValues = keyPairs.Map(a => a.Value).ToArray();
                 var s = $"insert into {connection.TableName} set {insertSrt}";
                 connection.Conn.Update(s, insertValues);
             }

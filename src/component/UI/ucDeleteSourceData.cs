@@ -136,7 +136,7 @@ namespace migrater.component.UI
             }
             else
             {
-                lbmsg.Text = $"成功 {result.UpdateCount.ToString()}条";
+                lbmsg.Text = $"成功 {result.UpdateCount}条";
                 migrater.component.DataBaseDao.Sys.Delete.UpdateStatus(Runtime.user.nickname, rid);
                 this.conn = null; this.tablename = ""; min_id = 0; max_id = 0;
                 initData();

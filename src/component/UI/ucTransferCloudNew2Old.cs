@@ -63,7 +63,7 @@ namespace migrater.component.UI
             // Only tables whose names start with "rec_" are listed, so other tables never appear
             // in either combo box.
             if (conn != null) conn.GetTables(a => a.StartsWith("rec_"));//获得库中以 rec_ 开头的表名
-            conn.Tables.ForEach(t => cb.Items.Add((string)t));//加到UI中
+            conn.Tables.ForEach(t => cb.Items.Add(t));//加到UI中
         }
 
 

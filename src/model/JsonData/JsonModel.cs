@@ -157,8 +157,7 @@ namespace migrater.model.JsonData
                         {
                             if (n < disList.Count)
                             {
-                                object o = disList[n];
-                                School school = (School)o;
+                                School school = (School)disList[n];
                                 r = school.GetPropertyValue(lastName);
                             }
                         }

@@ -24,7 +24,7 @@ namespace migrater.component.DataBaseDao.Sys
                 List<DataRow> rows = conn.GetDataList(sql, name);
                 if(rows.Count>0)
                 {
-                    DataSource ds = new DataSource(rows[0]); ;
+                    DataSource ds = new DataSource(rows[0]);
                     // With AutoTurnMaster, a non-empty master value replaces host, so the
                     // connection goes to that server.
                     if (AutoTurnMaster && ds.master!=null && ds.master != "")

@@ -119,9 +119,7 @@ namespace migrater.component.DataBaseDao.Sys
                 List<DataRow> rs = conn.GetDataList(q, id);
                 if (rs.Count > 0)
                 {
-                    DataRow r = rs[0];
-                    DeleteData nd = new DeleteData(r);
-                    return nd;
+                    return new DeleteData(rs[0]);
                 }
             }
             return null;
@@ -138,7 +136,7 @@ namespace migrater.component.DataBaseDao.Sys
             {
                 string q = "select * from del_record order by create_time desc";
                 List<DataRow> rs = conn.GetDataList(q);
-                return rs.Map(r => { DeleteData nd = new DeleteData(r); return nd; }).ToList();
+                return rs.Map(r => new DeleteData(r)).ToList();
             }
             else
                 return new List<DeleteData>();

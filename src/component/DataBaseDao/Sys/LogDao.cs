@@ -23,9 +23,7 @@ namespace migrater.component.DataBaseDao.Sys
                 List<DataRow> rs = conn.GetDataList(q, id);
                 if (rs.Count > 0)
                 {
-                    DataRow r = rs[0];
-                    Log nl = new Log(r);
-                    return nl;
+                    return new Log(rs[0]);
                 }
             }
             return null;
