@@ -310,11 +310,11 @@ namespace migrater
         {
             string sql = "select max(id) from " + migrate.dataDestTable;
 
-            object script = migrate.dataDestConnection.GetScalar(sql);
+            object maxId = migrate.dataDestConnection.GetScalar(sql);
 
-            if (script != null) 
+            if (maxId != null) 
             {
-                migrate.dataDestExistMaxId = int.Parse(script.ToString());
+                migrate.dataDestExistMaxId = int.Parse(maxId.ToString());
             }
         }
 
@@ -532,11 +532,11 @@ namespace migrater
         {
             string sql = "select max(id) from " + migrate.dataDestTable;
 
-            object script = migrate.dataDestConnection.GetScalar(sql);
+            object maxId = migrate.dataDestConnection.GetScalar(sql);
 
-            if (script != null) 
+            if (maxId != null) 
             {
-                return int.Parse(script.ToString());
+                return int.Parse(maxId.ToString());
             }
 
             return 0;

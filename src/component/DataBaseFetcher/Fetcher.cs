@@ -91,13 +91,13 @@ namespace migrater.component.DataBaseFetcher
                         nq += " limit " + SelectLimit;
                     }
                     List<DataRow> nr = connection.Conn.GetDataList(nq);     //取所有的id
-                    IEnumerable<int> nw = nr.Map(r => int.Parse(r[0].ToString()));
+                    IEnumerable<int> ids = nr.Map(r => int.Parse(r[0].ToString()));
                     // Min and Max throw on an empty result, so no matching rows end up as a false
                     // return with the error in Message.
-                    MinId = nw.Min();
-                    MaxId = nw.Max();
+                    MinId = ids.Min();
+                    MaxId = ids.Max();
                     // Pages the ids in query order; see PagedId.Paged for page sizes.
-                    PagedIds = PagedId.Paged(nw.ToList());
+                    PagedIds = PagedId.Paged(ids.ToList());
                     return true;
                 }
             }

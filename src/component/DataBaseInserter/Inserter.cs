@@ -42,23 +42,23 @@ namespace migrater.component.DataBaseInserter
                 {
                     options = new Options();
                 }
-                var thisFileds = FieldNames;
+                var thisFields = FieldNames;
                 if (!options.InsertOldId)
                 {
                     // Unless old ids are wanted, the id column is dropped so the target assigns
                     // its own.
-                    thisFileds = FieldNames.FindAll(a => a.ToLower() != "id").ToList();
+                    thisFields = FieldNames.FindAll(a => a.ToLower() != "id").ToList();
                 }
                 foreach (var row in FieldsSourceBag)
                 {
                     // Each field's raw value, as the fetcher read it, is what goes into the target.
-                    var vv = thisFileds.Map(a =>
+                    var vv = thisFields.Map(a =>
                            new KeyValuePair<string, object>(a, row.ContainsKey(a) ? row[a].ValueObject : null)).ToList();
                     // Empty values are dropped entirely, so those columns take the target's
                     // defaults.
                     vv = vv.Filter(a => a.Value.IsNotEmpty()).ToList();
-                    string paramSrt = String.Join(",", vv.Map(a => $"{a.Key}=?{a.Key}").ToList());
-                    var s = $"insert into {connection.TableName} set {paramSrt}";
+                    string paramStr = String.Join(",", vv.Map(a => $"{a.Key}=?{a.Key}").ToList());
+                    var s = $"insert into {connection.TableName} set {paramStr}";
                     // A row without a numeric "id" is reported with id 0; a failed insert is
                     // reported with its message and the next row goes on.
                     int id;
@@ -98,9 +98,9 @@ namespace migrater.component.DataBaseInserter
                 var keys = keyPairs.Map(a => a.Key).ToList();
                 // Column names go into the SQL text unquoted; only values are passed as
                 // parameters.
-                var insertSrt = String.Join(",", keys.Map(a => $"{a}=?{a}"));
+                var insertStr = String.Join(",", keys.Map(a => $"{a}=?{a}"));
                 var insertValues = keyPairs.Map(a => a.Value).ToArray();
-                var s = $"insert into {connection.TableName} set {insertSrt}";
+                var s = $"insert into {connection.TableName} set {insertStr}";
                 connection.Conn.Update(s, insertValues);
             }
             catch(Exception exp)
@@ -124,10 +124,10 @@ namespace migrater.component.DataBaseInserter
                     }
                 });
 
-                var insertsrt = $"insert into {connection.TableName} set {String.Join(",", fields.Map(a=>a+"=?"+a))}";
+                var insertStr = $"insert into {connection.TableName} set {String.Join(",", fields.Map(a=>a+"=?"+a))}";
                 // One raw value for each placeholder.
                 var values = fields.Map(a => dict[a].ValueObject);
-                connection.Conn.Update(insertsrt, values.ToArray());
+                connection.Conn.Update(insertStr, values.ToArray());
             }
             catch(Exception exp)
             {
