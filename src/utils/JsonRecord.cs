@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 namespace migrater.utils
 {
     /// <summary>
-    /// Declares no members; the JSON parsing shown is done by Field and JsonDataClass.
+    /// Declares no members; the JSON parsing is done by Field and JsonDataClass.
     /// </summary>
     class JsonRecord
     {

@@ -149,7 +149,7 @@ namespace migrater.component.TransferTask
                 case "[from_host]": result = from.Conn.Host; break;
                 case "[from_base]": result = from.Conn.Catalog; break;
                 case "[from_table]": result = from.TableName; break;
-                // timeString is always empty in the shown code.
+                // Nothing sets timeString, so this is always empty.
                 case "[from_time]": result = timeString; break;
                 case "[from_code]": result = mapper.Code; break;
                 default: if (sv.IsNotEmpty()) { result = fixValue; } break;

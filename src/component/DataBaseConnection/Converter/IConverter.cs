@@ -6,7 +6,7 @@ using System;
 namespace migrater.component.DataBaseConnection.Converter
 {
     /// <summary>
-    /// Converter that returns its result, unlike the Converter classes above, which write to the
+    /// Converter that returns its result, unlike the Converter classes, which write to the
     /// field.
     /// </summary>
     interface IConverter
