@@ -144,8 +144,7 @@ namespace migrater.model
                         // from the parsed column.
                         if (lastPos > -1)
                         {
-                            JsonDataClass jdc1 = new JsonDataClass(JsonObject);
-                            r = jdc1.getValue(lastPos, parentField, subFieldName, lastPos, lastFieldName);
+                            r = jdc.getValue(lastPos, parentField, subFieldName, lastPos, lastFieldName);
                         }
                     }
                     else
